@@ -1,0 +1,7 @@
+namespace MissionGenerator.Generators.MissionBlocks
+{
+    internal interface IWantsToKnowNumber
+    {
+        void SetOrdNumber(int number);
+    }
+}

@@ -1,0 +1,8 @@
+using MissionGenerator.Generators.MissionBlocks;
+
+namespace MissionGenerator.Generators.Briefings
+{
+    internal abstract class BriefingBase : MissionBlock
+    {
+    }
+}
