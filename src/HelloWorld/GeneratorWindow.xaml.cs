@@ -85,6 +85,14 @@ namespace MissionGenerator
                 {
                     MessageBox.Show(ex.Message, "Ошибка при записи файла миссии", MessageBoxButton.OK, MessageBoxImage.Warning);
                 }
+                catch (UnauthorizedAccessException ex)
+                {
+                    MessageBox.Show(ex.Message, "Ошибка при записи файла миссии", MessageBoxButton.OK, MessageBoxImage.Warning);
+                }
+                catch (NotSupportedException ex)
+                {
+                    MessageBox.Show(ex.Message, "Ошибка при записи файла миссии", MessageBoxButton.OK, MessageBoxImage.Warning);
+                }
             }           
         }
 
