@@ -69,6 +69,11 @@ namespace MissionGenerator
                     MessageBox.Show(ex.Message, "Ошибка при генерации миссии", MessageBoxButton.OK, MessageBoxImage.Warning);
                     return;
                 }
+                catch (ArgumentOutOfRangeException ex)
+                {
+                    MessageBox.Show(ex.Message, "Ошибка при генерации миссии", MessageBoxButton.OK, MessageBoxImage.Warning);
+                    return;
+                }
 
                 try
                 {
