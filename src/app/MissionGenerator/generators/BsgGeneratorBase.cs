@@ -207,9 +207,9 @@ namespace MissionGenerator.Generators
 
         protected override IList<Raider> GetRaiders()
         {
-            var laracsList = new List<Raider>();
+            var raiders = new List<Raider>();
             var cycleDelay = CylonDelay.GetRndFromRange();
-            var ai = new RaiderAI {Ingnore = MasterViper, SafeDistance = CylonsSafeDistance};
+            var ai = new RaiderAI {Ignore = MasterViper, SafeDistance = CylonsSafeDistance};
 
             for (var i = 0; i < NumberOfRaiders; i++)
             {
@@ -218,9 +218,9 @@ namespace MissionGenerator.Generators
                     cycleDelay += CylonInterval;
                 }
                 var raider = new Raider(PossibleRaiderLocations.GetNext()) {ArrivalDelay = cycleDelay, AI = ai};
-                laracsList.Add(raider);
+                raiders.Add(raider);
             }
-            return laracsList;
+            return raiders;
         }
 
         private class WingListImp : WingList

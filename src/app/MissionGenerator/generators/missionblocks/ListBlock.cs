@@ -23,11 +23,11 @@ namespace MissionGenerator.Generators.MissionBlocks
 
         protected override void BeforeRender(MissionBlock block)
         {
-            var block1 = block as IWantsToKnowNumber;
+            var numberedBlock = block as IWantsToKnowNumber;
 
-            if (block1 != null)
+            if (numberedBlock != null)
             {
-                block1.SetOrdNumber(Num++);
+                numberedBlock.SetOrdNumber(Num++);
             }
             base.BeforeRender(block);
         }

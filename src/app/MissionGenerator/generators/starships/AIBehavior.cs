@@ -2,16 +2,16 @@ using MissionGenerator.Generators.MissionBlocks;
 
 namespace MissionGenerator.Generators.MissionBlocks.Objects.Starships
 {
-    internal abstract class AIBehaivor : MissionBlock
+    internal abstract class AIBehavior : MissionBlock
     {
-        public static AIBehaivor Default { get { return new DefaultBehaivor(); } }
-        protected static SingleLine AIBehaivorNone { get { return new SingleLine("$AI Behavior: None"); } }
+        public static AIBehavior Default { get { return new DefaultBehavior(); } }
+        protected static SingleLine AIBehaviorNone { get { return new SingleLine("$AI Behavior: None"); } }
     
-        private sealed class DefaultBehaivor : AIBehaivor
+        private sealed class DefaultBehavior : AIBehavior
         {
             public override System.Collections.Generic.IEnumerable<string> Render()
             {
-                return RenderChilds(AIBehaivorNone);
+                return RenderChilds(AIBehaviorNone);
             }
         }
 

@@ -3,13 +3,13 @@ using System.Linq;
 
 namespace MissionGenerator.Generators.MissionBlocks.Objects.Starships
 {
-    internal class RaiderAI : AIBehaivor
+    internal class RaiderAI : AIBehavior
     {
         public override System.Collections.Generic.IEnumerable<string> Render()
         {
-            return RenderChilds(AIBehaivorNone, new SingleLine(string.Format("$AI Goals: ( goals {0} )", string.Join(" ", Goals.Select(g => g.ToString()).ToArray()))));
+            return RenderChilds(AIBehaviorNone, new SingleLine(string.Format("$AI Goals: ( goals {0} )", string.Join(" ", Goals.Select(g => g.ToString()).ToArray()))));
         }
-        public Viper Ingnore { set { Goals.Add(new RaiderGoal("ai-ignore", value.Name));}}
+        public Viper Ignore { set { Goals.Add(new RaiderGoal("ai-ignore", value.Name));}}
         public bool SafeDistance { set { if (value) { Goals.Add(new RaiderGoal("ai-keep-safe-distance"));}}}
         private readonly List<RaiderGoal> Goals = new List<RaiderGoal>();
 

@@ -7,7 +7,7 @@ namespace MissionGenerator.Generators.MissionBlocks.Objects.Starships
     {
         protected int Number = 0;
         private readonly LocationInfo Location;
-        public AIBehaivor AI = AIBehaivor.Default;
+        public AIBehavior AI = AIBehavior.Default;
         private readonly string NamePrefix;
 
         protected abstract Arrival GetArrival();
