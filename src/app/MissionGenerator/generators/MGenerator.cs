@@ -61,7 +61,7 @@ namespace MissionGenerator
 
         private static MissionBlock GetObjectsBlock(WingList wings, IEnumerable<Raider> raiders)
         {
-            return new ObjectListBlock(wings.GetViperBlocks().Union(raiders.Select(raider => (MissionBlock) raider)).ToList());
+            return new ObjectListBlock(wings.GetViperBlocks().Union(raiders).ToList());
         }
 
         private void RenderBlock(MissionBlock block)

@@ -35,7 +35,7 @@ namespace MissionGenerator.Generators.MissionBlocks.Objects.Starships
                                 new SingleLine("$Class: " + ClassName),
                                 new SingleLine("$Team: " + TeamName),
                                 new LocationBlock(Location, "$Location"),
-                                new Orientation("$Orientation:", 1.0000000000000000, 0.0000000000000000, 0.0000000000000000, 0.0000000000000000, 1.0000000000000000, 0.0000000000000000, 0.0000000000000000, 0.0000000000000000, 1.0000000000000000),
+                                new Orientation("$Orientation:", 1, 0, 0, 0, 1, 0, 0, 0, 1),
                                 GetIFF(),
                                 AI,
                                 GetCargo(),

@@ -15,12 +15,12 @@ namespace MissionGenerator.Generators.MissionBlocks.Objects.Wings
 
         public List<MissionBlock> GetMissionBlocks()
         {
-            return new List<MissionBlock>(Wings.Select(li => li));
+            return new List<MissionBlock>(Wings);
         }
 
         public IEnumerable<MissionBlock> GetViperBlocks()
         {
-            return Wings.SelectMany(wing => wing.Vipers).Select(viper => viper);
+            return Wings.SelectMany(wing => wing.Vipers);
         }
 
         public abstract Wing Current { get; }
